@@ -4,14 +4,17 @@ using System.Web.SessionState;
 using System.Web.Security;
 using System.Web.Profile;
 
-public partial class Http404ErrorPage
+namespace TramBTS
 {
+    public partial class Http404ErrorPage
+    {
 
-    /// <summary>
-    /// Control form1.
-    /// </summary>
-    /// <remarks>
-    /// Tự động Tạo trường.
-    /// </remarks>
-    protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        /// <summary>
+        /// Control form1.
+        /// </summary>
+        /// <remarks>
+        /// Tự động Tạo trường.
+        /// </remarks>
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
 }

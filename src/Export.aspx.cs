@@ -43,8 +43,11 @@ public partial class Export : System.Web.UI.Page
 
 
         ThongTinChoChiTiet thongTinChiTiet = new ThongTinChoChiTiet();
-        // The detail list is built but not written to the response here.
         IEnumerable<ThongTinChoChiTiet> lstchitiet = thongTinChiTiet.GetThongTinChoChiTiet(lstResult);
+        Response.Clear();
+        Response.ContentType = "application/json";
+        Response.Write(Common.ReturnJson(lstchitiet));
+        Response.End();
         
     }
 }

@@ -140,7 +140,7 @@ public partial class QueryData : System.Web.UI.Page
         Error.Visible = false;
         ThongTinChoModel_Parameter parameter = new ThongTinChoModel_Parameter();
         parameter.disableColumm = new DisableColumm();
-        if (!string.IsNullOrEmpty(cboCho_Tinh.SelectedValue))
+        if (!string.IsNullOrEmpty(ddl_report_year.SelectedValue))
             parameter.nam_set = int.Parse(ddl_report_year.SelectedItem.Value);
         else
             parameter.nam_set = System.DateTime.Now.Year;

@@ -127,7 +127,7 @@ public partial class Tool_InportExecl : System.Web.UI.Page
         int rowcount = 0;
         // Rows 0 to 5 hold the template's header block, so a table of six rows or fewer has no
         // data to import.
-        if (dt.Rows.Count <= 5)
+        if (dt.Rows.Count <= 6)
         {
             System.Web.UI.WebControls.ListItem item1 = new System.Web.UI.WebControls.ListItem();
             item1.Text = "Không có dữ liệu import";

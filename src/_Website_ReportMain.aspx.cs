@@ -32,6 +32,7 @@ public partial class ReportMain : System.Web.UI.Page
                 ThoiGianHoatDong();
                 PhamViHoatDong();
                 Province();
+                cboCho_Tinh_SelectedIndexChanged(sender, e);
 
                 //CLEAR
                 Error.Visible = false;
@@ -126,14 +127,53 @@ public partial class ReportMain : System.Web.UI.Page
         }
     }
 
+    /// <summary>
+    /// Fills the district list from the chosen province; the commune list and the chosen names
+    /// follow.
+    /// </summary>
+    protected void cboCho_Tinh_SelectedIndexChanged(object sender, EventArgs e)
+    {
+        var model = new DistrictModel();
+
+        cboCho_Huyen.Items.Clear();
+        cboCho_Huyen.Items.Add(new ListItem("Lựa chọn", ""));
+        foreach (district o in model.GetByProId(cboCho_Tinh.SelectedValue))
+        {
+            cboCho_Huyen.Items.Add(new ListItem(o.name_vn, o.code_2004));
+        }
+        cboCho_Huyen_SelectedIndexChanged(sender, e);
+    }
+
+    /// <summary>
+    /// Fills the commune list from the chosen district and keeps the district's name in
+    /// hfCho_Huyen for the exports.
+    /// </summary>
+    protected void cboCho_Huyen_SelectedIndexChanged(object sender, EventArgs e)
+    {
+        var model = new CommuneModel();
+
+        cboCho_Xa.Items.Clear();
+        cboCho_Xa.Items.Add(new ListItem("Lựa chọn", ""));
+        foreach (commune o in model.GetByDisId(cboCho_Huyen.SelectedValue))
+        {
+            cboCho_Xa.Items.Add(new ListItem(o.name_vn, o.code_2004));
+        }
+        hfCho_Huyen.Value = string.IsNullOrEmpty(cboCho_Huyen.SelectedValue) ? "" : cboCho_Huyen.SelectedItem.Text;
+        cboCho_Xa_SelectedIndexChanged(sender, e);
+    }
+
+    protected void cboCho_Xa_SelectedIndexChanged(object sender, EventArgs e)
+    {
+        hfCho_Xa.Value = string.IsNullOrEmpty(cboCho_Xa.SelectedValue) ? "" : cboCho_Xa.SelectedItem.Text;
+    }
+
     //Search
 
     protected void Button1_Click(object sender, EventArgs e)
     {
         ThongTinChoModel ttchoario = new ThongTinChoModel();
         // All nine filters are passed as raw SelectedValue strings, and an empty string means that
-        // filter is not set. The district and ward lists are not filled in this file, so their
-        // items must come from somewhere other than the code shown.
+        // filter is not set.
         var cho = ttchoario.GetByReport(cboCho_Tinh.SelectedValue, cboCho_Huyen.SelectedValue, cboCho_Xa.SelectedValue, cboCho_Hang.SelectedValue,
             cboCho_LoaiHinh.SelectedValue, cboCho_ThoiGianHd.SelectedValue, cboCho_PhamViHd.SelectedValue, cboCho_DonViQl.SelectedValue, cboCho_QuyDinhVSATTP.SelectedValue);
 

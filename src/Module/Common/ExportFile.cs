@@ -8,6 +8,7 @@ using System.Reflection;
 using Module.DAO;
 using Module.MODEL;
 using Excel = Microsoft.Office.Interop.Excel;
+using Word = Microsoft.Office.Interop.Word;
 
 namespace Module.Common
 {
@@ -90,6 +91,65 @@ namespace Module.Common
                     // only on key.
                     string outname = "so_luong_diem_" + DateTime.Now.ToString("yyyyMMddhhmmss") + ".xlsx";
                     System.Web.HttpContext.Current.Response.ContentType = "Application/pdf";
+                    System.Web.HttpContext.Current.Response.AppendHeader("Content-Disposition", "attachment; filename=" + outname);
+                    System.Web.HttpContext.Current.Response.TransmitFile(exportFolder + SaveTempFileName);
+                    System.Web.HttpContext.Current.Response.End();
+                    return true;
+                }
+                return false;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+        /// <summary>
+        /// Writes the title and one title/content table row per row of dt into a Word document,
+        /// saves it under ExportTemplate/Report and sends it as an attachment. Returns false when dt
+        /// is empty, or when any exception is thrown.
+        /// </summary>
+        public static bool XuatDuLieuRaWord(string key, DataTable dt)
+        {
+            string exportFolder = System.Web.HttpContext.Current.Server.MapPath(@"//ExportTemplate//Report//");
+            string SaveTempFileName = key + "_tem_word_point.docx";
+            try
+            {
+                if (dt.Rows.Count > 0)
+                {
+                    if (!Directory.Exists(exportFolder))
+                    {
+                        Directory.CreateDirectory(exportFolder);
+                    }
+                    object missing = Missing.Value;
+                    Word.Application wordApp = new Word.Application();
+                    wordApp.Visible = false;
+                    wordApp.ShowAnimation = false;
+                    Word.Document document = wordApp.Documents.Add(ref missing, ref missing, ref missing, ref missing);
+                    Word.Range titleRange = document.Content;
+                    titleRange.Text = "THỐNG KÊ SỐ LƯỢNG ĐIỂM CHỢ";
+                    titleRange.InsertParagraphAfter();
+                    // The table goes after the title, at the end of the document; its rows are
+                    // added one by one below the first.
+                    object tableStart = document.Content.End;
+                    Word.Table table = document.Tables.Add(document.Range(ref tableStart, ref tableStart), 1, 2, ref missing, ref missing);
+                    table.Borders.Enable = 1;
+                    for (int i = 0; i < dt.Rows.Count; i++)
+                    {
+                        if (i > 0)
+                        {
+                            table.Rows.Add(ref missing);
+                        }
+                        table.Cell(i + 1, 1).Range.Text = dt.Rows[i][0].ToString();
+                        table.Cell(i + 1, 2).Range.Text = dt.Rows[i][1].ToString();
+                    }
+                    File.Delete(exportFolder + SaveTempFileName);
+                    object fileName = exportFolder + SaveTempFileName;
+                    document.SaveAs2(ref fileName);
+                    document.Close(ref missing, ref missing, ref missing);
+                    wordApp.Quit(ref missing, ref missing, ref missing);
+                    wordApp = null;
+                    string outname = "so_luong_diem_" + DateTime.Now.ToString("yyyyMMddhhmmss") + ".docx";
+                    System.Web.HttpContext.Current.Response.ContentType = "application/vnd.openxmlformats-officedocument.wordprocessingml.document";
                     System.Web.HttpContext.Current.Response.AppendHeader("Content-Disposition", "attachment; filename=" + outname);
                     System.Web.HttpContext.Current.Response.TransmitFile(exportFolder + SaveTempFileName);
                     System.Web.HttpContext.Current.Response.End();
@@ -424,8 +484,8 @@ namespace Module.Common
                 // Flag columns hold boolean text. Only "TRUE", in any case, marks the cell.
                 createCell(xlWorkSheetToExport, loai3["Cho_CongTrinh_KhuVeSinh"].ToString().ToUpper() == "TRUE" ? "x" : "", "av", "", index, 0);
                 createCell(xlWorkSheetToExport, loai3["Cho_CongTrinh_ThuGomXl"].ToString().ToUpper() == "TRUE" ? "x" : "", "aw", "", index, 0);
-                createCell(xlWorkSheetToExport, loai3["Cho_CongTrinh_PhuongAnPCCC"].ToString().ToUpper() == "TRUE" ? "x" : "", "ax", "", index, 0);
-                createCell(xlWorkSheetToExport, loai3["Cho_CongTrinh_NguonNuocSach"].ToString().ToUpper() == "TRUE" ? "x" : "", "ay", "", index, 0);
+                createCell(xlWorkSheetToExport, loai3["Cho_CongTrinh_PhuongAnPCCC"].ToString().ToUpper() == "TRUE" ? "x" : "", "ay", "", index, 0);
+                createCell(xlWorkSheetToExport, loai3["Cho_CongTrinh_NguonNuocSach"].ToString().ToUpper() == "TRUE" ? "x" : "", "ax", "", index, 0);
             }
             if (dis_col.atvstp)
             {
@@ -1064,8 +1124,8 @@ namespace Module.Common
                 createCell(xlWorkSheetToExport, t.truoc2nam.ToString(), "d", "", index, 0, true);
                 createCell(xlWorkSheetToExport, t.truoc1nam.ToString(), "e", "", index, 0, true);
                 createCell(xlWorkSheetToExport, t.hientai.ToString(), "f", "", index, 0, true);
-                createCell(xlWorkSheetToExport, t.moixay.ToString(), "g", "", index, 0, true);
-                createCell(xlWorkSheetToExport, t.nangcap.ToString(), "h", "", index, 0, true);
+                createCell(xlWorkSheetToExport, t.moixay.ToString(), "h", "", index, 0, true);
+                createCell(xlWorkSheetToExport, t.nangcap.ToString(), "g", "", index, 0, true);
             }
             if (dis_col.khu_vuc)
             {
@@ -1142,8 +1202,8 @@ namespace Module.Common
             {
                 createCell(xlWorkSheetToExport, t.Cho_CongTrinh_KhuVeSinh.ToString(), "av", "", index, 0, true);
                 createCell(xlWorkSheetToExport, t.Cho_CongTrinh_ThuGomXl.ToString(), "aw", "", index, 0, true);
-                createCell(xlWorkSheetToExport, t.Cho_CongTrinh_PhuongAnPCCC.ToString(), "ax", "", index, 0, true);
-                createCell(xlWorkSheetToExport, t.Cho_CongTrinh_NguonNuocSach.ToString(), "ay", "", index, 0, true);
+                createCell(xlWorkSheetToExport, t.Cho_CongTrinh_PhuongAnPCCC.ToString(), "ay", "", index, 0, true);
+                createCell(xlWorkSheetToExport, t.Cho_CongTrinh_NguonNuocSach.ToString(), "ax", "", index, 0, true);
             }
             if (dis_col.atvstp)
             {

@@ -10,6 +10,8 @@ using Module.MODEL;
 
 namespace TramBTS.WebService
 {
+    using Common = global::Common;
+
     /// <summary>
     /// Summary description for CapNhatDiem
     /// </summary>

@@ -8,6 +8,8 @@ using Module.MODEL;
 
 namespace TramBTS.WebService
 {
+    using Common = global::Common;
+
     /// <summary>
     /// Summary description for Location
     /// </summary>

@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Module.MODEL;
+
+namespace Module.DAO
+{
+    public class ProvinceModel
+    {
+        public IEnumerable<province> GetAll()
+        {
+            return KetNoiCSDL.LayBang("SELECT code_2004, name_vn FROM province ORDER BY code_2004")
+                .Rows.Cast<DataRow>().Select(KetNoiCSDL.Doc<province>).ToList();
+        }
+
+        /// <summary>
+        /// Tỉnh theo mã 2004, null khi không có.
+        /// </summary>
+        public province GetByCode2004(string code2004)
+        {
+            DataTable dt = KetNoiCSDL.LayBang("SELECT code_2004, name_vn FROM province WHERE code_2004 = @ma", KetNoiCSDL.P("ma", code2004));
+            return dt.Rows.Count == 0 ? null : KetNoiCSDL.Doc<province>(dt.Rows[0]);
+        }
+    }
+
+    public class DistrictModel
+    {
+        /// <summary>
+        /// Các huyện của tỉnh có mã 2004 là proId.
+        /// </summary>
+        public IEnumerable<district> GetByProId(string proId)
+        {
+            return KetNoiCSDL.LayBang("SELECT code_2004, name_vn FROM district WHERE province_code = @ma ORDER BY code_2004", KetNoiCSDL.P("ma", proId))
+                .Rows.Cast<DataRow>().Select(KetNoiCSDL.Doc<district>).ToList();
+        }
+    }
+
+    public class CommuneModel
+    {
+        /// <summary>
+        /// Các xã của huyện có mã 2004 là disId.
+        /// </summary>
+        public IEnumerable<commune> GetByDisId(string disId)
+        {
+            return KetNoiCSDL.LayBang("SELECT code_2004, name_vn FROM commune WHERE district_code = @ma ORDER BY code_2004", KetNoiCSDL.P("ma", disId))
+                .Rows.Cast<DataRow>().Select(KetNoiCSDL.Doc<commune>).ToList();
+        }
+
+        /// <summary>
+        /// Mã tỉnh (cột 0) và mã huyện (cột 1) của xã; null khi không có xã này.
+        /// </summary>
+        public DataTable Get_Code_2004_Pro_Dis_By_Commune(string code2004)
+        {
+            DataTable dt = KetNoiCSDL.LayBang("SELECT d.province_code, c.district_code FROM commune c JOIN district d ON d.code_2004 = c.district_code WHERE c.code_2004 = @ma",
+                KetNoiCSDL.P("ma", code2004));
+            return dt.Rows.Count == 0 ? null : dt;
+        }
+    }
+
+    public class MenuModel
+    {
+        public IEnumerable<Menus> GetAll()
+        {
+            return KetNoiCSDL.LayBang("SELECT url, menuname FROM menu ORDER BY thu_tu")
+                .Rows.Cast<DataRow>().Select(KetNoiCSDL.Doc<Menus>).ToList();
+        }
+    }
+}

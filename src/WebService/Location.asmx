@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="TramBTS.WebService.Location" %>
