@@ -23,6 +23,7 @@ install() {
     command -v mono >/dev/null || need="$need mono-complete"
     command -v fastcgi-mono-server4 >/dev/null || need="$need mono-fastcgi-server4"
     command -v nginx >/dev/null || need="$need nginx"
+    command -v curl >/dev/null || need="$need curl"
     [ -x /usr/lib/postgresql/15/bin/postgres ] || need="$need postgresql"
     if [ -n "$need" ]; then
         apt-get update

@@ -130,11 +130,7 @@ namespace Microsoft.Office.Interop.Word
             }
         }
 
-        public int End
-        {
-            get { return end < 0 ? doc.Length : end; }
-            set { throw new NotSupportedException("The stand-in does not move a range."); }
-        }
+        public int End { get { return end < 0 ? doc.Length : end; } }
 
         public void InsertParagraphAfter()
         {
@@ -142,7 +138,6 @@ namespace Microsoft.Office.Interop.Word
         }
 
         internal int Start { get { return start; } }
-        internal DocumentStub Doc { get { return doc; } }
     }
 
     internal class TablesStub : Tables

@@ -107,7 +107,7 @@ namespace Microsoft.Office.Interop.Word
     {
         string Text { [System.Runtime.InteropServices.DispId(0)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.InteropServices.DispId(0)][param: System.Runtime.InteropServices.In][param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
 
-        int End { [System.Runtime.InteropServices.DispId(4)] get; [System.Runtime.InteropServices.DispId(4)][param: System.Runtime.InteropServices.In] set; }
+        int End { [System.Runtime.InteropServices.DispId(4)] get; }
 
         [System.Runtime.InteropServices.DispId(161)]
         void InsertParagraphAfter();
