@@ -53,7 +53,7 @@ namespace Microsoft.Office.Interop.Excel
         {
             get
             {
-                if ("Sheet1".Equals(index) || Equals(index, 1)) return sheet;
+                if ("Sheet1".Equals(index)) return sheet;
                 throw new ArgumentException("No sheet " + index);
             }
         }
