@@ -29,7 +29,7 @@ namespace QLC.Tests
         byte[] Download(string page, string html, Dictionary<string, string> changes, string extension)
         {
             var r = site.Post(page, html, changes);
-            Assert.Matches("attachment; filename=\\w+\\." + extension, r.Content.Headers.GetValues("Content-Disposition").Concat(r.Headers.TryGetValues("Content-Disposition", out var h) ? h : new string[0]).First());
+            Assert.Matches("attachment; filename=\\w+\\." + extension, r.Content.Headers.ContentDisposition.ToString());
             return r.Content.ReadAsByteArrayAsync().Result;
         }
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using Module.MODEL;
 
@@ -12,8 +11,8 @@ namespace Module.DAO
     {
         public IEnumerable<Item> GetAll()
         {
-            return KetNoiCSDL.LayBang("SELECT ma AS value, ten AS text FROM danh_muc WHERE loai = @loai ORDER BY thu_tu, ma",
-                KetNoiCSDL.P("loai", GetType().Name)).Rows.Cast<DataRow>().Select(KetNoiCSDL.Doc<Item>).ToList();
+            return KetNoiCSDL.LayDanhSach<Item>("SELECT ma AS value, ten AS text FROM danh_muc WHERE loai = @loai ORDER BY thu_tu, ma",
+                KetNoiCSDL.P("loai", GetType().Name));
         }
     }
 

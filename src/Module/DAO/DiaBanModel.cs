@@ -9,8 +9,7 @@ namespace Module.DAO
     {
         public IEnumerable<province> GetAll()
         {
-            return KetNoiCSDL.LayBang("SELECT code_2004, name_vn FROM province ORDER BY code_2004")
-                .Rows.Cast<DataRow>().Select(KetNoiCSDL.Doc<province>).ToList();
+            return KetNoiCSDL.LayDanhSach<province>("SELECT code_2004, name_vn FROM province ORDER BY code_2004");
         }
 
         /// <summary>
@@ -18,8 +17,7 @@ namespace Module.DAO
         /// </summary>
         public province GetByCode2004(string code2004)
         {
-            DataTable dt = KetNoiCSDL.LayBang("SELECT code_2004, name_vn FROM province WHERE code_2004 = @ma", KetNoiCSDL.P("ma", code2004));
-            return dt.Rows.Count == 0 ? null : KetNoiCSDL.Doc<province>(dt.Rows[0]);
+            return KetNoiCSDL.LayDanhSach<province>("SELECT code_2004, name_vn FROM province WHERE code_2004 = @ma", KetNoiCSDL.P("ma", code2004)).FirstOrDefault();
         }
     }
 
@@ -30,8 +28,7 @@ namespace Module.DAO
         /// </summary>
         public IEnumerable<district> GetByProId(string proId)
         {
-            return KetNoiCSDL.LayBang("SELECT code_2004, name_vn FROM district WHERE province_code = @ma ORDER BY code_2004", KetNoiCSDL.P("ma", proId))
-                .Rows.Cast<DataRow>().Select(KetNoiCSDL.Doc<district>).ToList();
+            return KetNoiCSDL.LayDanhSach<district>("SELECT code_2004, name_vn FROM district WHERE province_code = @ma ORDER BY code_2004", KetNoiCSDL.P("ma", proId));
         }
     }
 
@@ -42,8 +39,7 @@ namespace Module.DAO
         /// </summary>
         public IEnumerable<commune> GetByDisId(string disId)
         {
-            return KetNoiCSDL.LayBang("SELECT code_2004, name_vn FROM commune WHERE district_code = @ma ORDER BY code_2004", KetNoiCSDL.P("ma", disId))
-                .Rows.Cast<DataRow>().Select(KetNoiCSDL.Doc<commune>).ToList();
+            return KetNoiCSDL.LayDanhSach<commune>("SELECT code_2004, name_vn FROM commune WHERE district_code = @ma ORDER BY code_2004", KetNoiCSDL.P("ma", disId));
         }
 
         /// <summary>
@@ -61,8 +57,7 @@ namespace Module.DAO
     {
         public IEnumerable<Menus> GetAll()
         {
-            return KetNoiCSDL.LayBang("SELECT url, menuname FROM menu ORDER BY thu_tu")
-                .Rows.Cast<DataRow>().Select(KetNoiCSDL.Doc<Menus>).ToList();
+            return KetNoiCSDL.LayDanhSach<Menus>("SELECT url, menuname FROM menu ORDER BY thu_tu");
         }
     }
 }

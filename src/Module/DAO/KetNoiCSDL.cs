@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
+using System.Linq;
 using Npgsql;
 
 namespace Module.DAO
@@ -33,6 +35,14 @@ namespace Module.DAO
                 }
                 return dt;
             }
+        }
+
+        /// <summary>
+        /// Mỗi dòng kết quả thành một đối tượng (Doc).
+        /// </summary>
+        public static List<T> LayDanhSach<T>(string sql, params NpgsqlParameter[] thamSo) where T : new()
+        {
+            return LayBang(sql, thamSo).Rows.Cast<DataRow>().Select(Doc<T>).ToList();
         }
 
         /// <summary>

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using Module.Common;
 using Module.MODEL;
-using Npgsql;
 
 namespace Module.DAO
 {
@@ -54,8 +53,7 @@ namespace Module.DAO
         /// </summary>
         public Cho_ThongTin GetByFid(int ogr_fid)
         {
-            DataTable dt = KetNoiCSDL.LayBang("SELECT * FROM cho_thongtin WHERE ogr_fid = @fid", KetNoiCSDL.P("fid", ogr_fid));
-            return dt.Rows.Count == 0 ? null : KetNoiCSDL.Doc<Cho_ThongTin>(dt.Rows[0]);
+            return KetNoiCSDL.LayDanhSach<Cho_ThongTin>("SELECT * FROM cho_thongtin WHERE ogr_fid = @fid", KetNoiCSDL.P("fid", ogr_fid)).FirstOrDefault();
         }
 
         /// <summary>
