@@ -53,7 +53,7 @@ start_site() {
     nginx -p "$STATE/nginx" -c "$ROOT/conf/nginx.conf" > "$STATE/nginx.log" 2>&1 &
     echo $! > "$STATE/nginx.pid"
     for _ in $(seq 1 120); do
-        curl -s -o /dev/null "http://127.0.0.1:8080/QLC/Index.aspx" && return 0
+        curl -sf -o /dev/null "http://127.0.0.1:8080/QLC/Index.aspx" && return 0
         sleep 1
     done
     echo "The site did not answer; see $STATE/mono.log" >&2
