@@ -40,11 +40,9 @@ public partial class Tool_InportExecl : System.Web.UI.Page
             // other; "hh" is a 12-hour clock, so uploads twelve hours apart in the same second can
             // still collide.
             string saveName = DateTime.Now.ToString("yyyyMMddhhmmss") + "_" + Path.GetFileName(FileUpload1.PostedFile.FileName);
-            string Extension = Path.GetExtension(FileUpload1.PostedFile.FileName);
+            string Extension = Path.GetExtension(FileUpload1.PostedFile.FileName).ToLower();
 
             string folderPath = ConfigurationManager.AppSettings["FolderPathImportFile"];
-            // The extension check is case-sensitive, so ".XLS" or ".Xlsx" is rejected as not an
-            // Excel file.
             if (Extension != ".xls" && Extension != ".xlsx")
             {
                 System.Web.UI.WebControls.ListItem item = new System.Web.UI.WebControls.ListItem();
@@ -95,21 +93,27 @@ public partial class Tool_InportExecl : System.Web.UI.Page
         OleDbDataAdapter oda = new OleDbDataAdapter();
         DataTable dt = new DataTable();
         cmdExel.Connection = connExcel;
+        try
+        {
+            //Get the name of First Sheet
+            connExcel.Open();
+            DataTable dtExcelSchema;
+            // The schema table is read but never used; the sheet name below is fixed.
+            dtExcelSchema = connExcel.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
+            connExcel.Close();
 
-        //Get the name of First Sheet
-        connExcel.Open();
-        DataTable dtExcelSchema;
-        // The schema table is read but never used; the sheet name below is fixed.
-        dtExcelSchema = connExcel.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
-        connExcel.Close();
-
-        //Read Data from First Sheet
-        connExcel.Open();
-        // The workbook must contain a sheet named exactly "Sheet1", otherwise the query fails.
-        cmdExel.CommandText = "SELECT * From [Sheet1$]";
-        oda.SelectCommand = cmdExel;
-        oda.Fill(dt);
-        connExcel.Close();
+            //Read Data from First Sheet
+            connExcel.Open();
+            // The workbook must contain a sheet named exactly "Sheet1", otherwise the query fails.
+            cmdExel.CommandText = "SELECT * From [Sheet1$]";
+            oda.SelectCommand = cmdExel;
+            oda.Fill(dt);
+            connExcel.Close();
+        }
+        finally
+        {
+            connExcel.Dispose();
+        }
 
        
         InsertExcelToDB(dt);

@@ -80,14 +80,19 @@ namespace QLC.Tests
         }
 
         [Fact]
-        public void EmptyRequiredNumberIsAnErrorAndStoresNothing()
+        public void EmptyYearIsAnErrorAndStoresNothingButEmptyOptionalNumbersAreStoredEmpty()
         {
-            site.Save(930, ("txtCho_KiOt_CoMaiChe", "12"));
-            var data = DialogFields(ByFid(930), ("txtCho_DienThoai", "0"), ("txtCho_KiOt_CoMaiChe", ""));
+            site.Save(930, ("txtCho_KiOt_CoMaiChe", "12"), ("txtCho_DienTich_MoRong", "3.5"), ("txtCho_TongVon_XdBanDau", "5"), ("txtCho_TongSoCanBo_Dh", "3"));
+            var data = DialogFields(ByFid(930), ("txtCho_DienThoai", "0"), ("cboCho_NamHoatDong", ""));
             Assert.Null(site.Call("CapNhatDiem.asmx/CapNhatThongTinCho", data, out string error));
             Assert.False(string.IsNullOrEmpty(error));
             Assert.Equal(12, ByFid(930).GetProperty("Cho_KiOt_CoMaiChe").GetInt32());
             Assert.NotEqual("0", ByFid(930).GetProperty("Cho_DienThoai").GetString());
+
+            var fields = new[] { "Cho_KiOt_CoMaiChe", "Cho_DienTich_MoRong", "Cho_TongVon_XdBanDau", "Cho_TongSoCanBo_Dh" };
+            Assert.NotNull(site.Call("CapNhatDiem.asmx/CapNhatThongTinCho", DialogFields(ByFid(930), fields.Select(f => ("txt" + f, (object)"")).ToArray())));
+            var cho = ByFid(930);
+            Assert.All(fields, f => Assert.Equal(JsonValueKind.Null, cho.GetProperty(f).ValueKind));
         }
     }
 }

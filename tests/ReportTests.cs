@@ -101,7 +101,8 @@ namespace QLC.Tests
         [Fact]
         public void QueryDataWorkbookListsRegionsProvincesAndMarkets()
         {
-            site.Save(830, ("txtCho_Ten", "Chợ Hà Nội 1"));
+            site.Save(830, ("txtCho_Ten", "Chợ Hà Nội 1"), ("txtCho_DonViKhaiThac_TenDonVi", "BQL chợ"), ("txtCho_DonViKhaiThac_TenLanhDao", "Lê Văn A"),
+                ("txtCho_DonViKhaiThac_DiaChi", "Số 1"));
             site.Save(831, ("txtCho_Ten", "Chợ Hà Nội 2"));
             site.Save(832, ("txtCho_Ten", "Chợ Sài Gòn"), ("cboCho_VungKinhTe", "5"), ("cboCho_Tinh", "79"), ("cboCho_Huyen", "760"), ("cboCho_Xa", "26734"));
             var sheet = Yearly("2020", new[] { "cb_hang_cho", "cb_toa_do" });
@@ -112,6 +113,8 @@ namespace QLC.Tests
                 "Bắc Trung Bộ và duyên hải miền Trung/", "Tây Nguyên/", "Đông Nam Bộ/", "Hồ Chí Minh/", "1/Chợ Sài Gòn", "Đồng bằng sông Cửu Long/", "/" }, labels);
             Assert.Equal(new[] { "3", "0", "2", "2", "", "", "0", "0", "1", "1", "" }, Enumerable.Range(8, 11).Select(r => Cell(sheet, "F" + r)).ToArray());
             Assert.Equal(new[] { "Đồng bằng sông Hồng", "Hà Nội", "Hoàn Kiếm", "Đồng Xuân" }, Cells(sheet, 12, "C K L M"));
+            Assert.Equal(new[] { "Tên lãnh đạo", "Địa chỉ", "Tên đơn vị" }, Cells(sheet, 5, "CC CD CE"));
+            Assert.Equal(new[] { "Lê Văn A", "Số 1", "BQL chợ" }, Cells(sheet, 12, "CC CD CE"));
             foreach (var col in new[] { "R", "S", "T", "U", "V" }) Assert.True(sheet.IsColumnHidden(new CellReference(col + "1").Col), col);
             foreach (var col in new[] { "D", "H", "Q", "W", "CJ" }) Assert.False(sheet.IsColumnHidden(new CellReference(col + "1").Col), col);
 

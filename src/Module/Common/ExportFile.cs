@@ -28,6 +28,7 @@ namespace Module.Common
         {
             string exportFolder = System.Web.HttpContext.Current.Server.MapPath(@"//ExportTemplate//Report//");
             string SaveTempFileName = key + "_tem_excel_point.xlsx";
+            Excel.Application xlApp = null;
             try
             {
                 // Nothing is created or sent for an empty table. With fewer than ten rows, the row
@@ -38,7 +39,6 @@ namespace Module.Common
                     {
                         Directory.CreateDirectory(exportFolder);
                     }
-                    Excel.Application xlApp;
                     xlApp = new Excel.Application();
                     // Adding a workbook with an empty template name creates a default blank
                     // workbook, so "Sheet1" is expected to exist.
@@ -90,7 +90,7 @@ namespace Module.Common
                     // The download name carries a timestamp, but the server-side file name depends
                     // only on key.
                     string outname = "so_luong_diem_" + DateTime.Now.ToString("yyyyMMddhhmmss") + ".xlsx";
-                    System.Web.HttpContext.Current.Response.ContentType = "Application/pdf";
+                    System.Web.HttpContext.Current.Response.ContentType = "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet";
                     System.Web.HttpContext.Current.Response.AppendHeader("Content-Disposition", "attachment; filename=" + outname);
                     System.Web.HttpContext.Current.Response.TransmitFile(exportFolder + SaveTempFileName);
                     System.Web.HttpContext.Current.Response.End();
@@ -100,6 +100,11 @@ namespace Module.Common
             }
             catch
             {
+                if (xlApp != null)
+                {
+                    xlApp.Workbooks.Close();
+                    xlApp.Quit();
+                }
                 return false;
             }
         }
@@ -112,6 +117,8 @@ namespace Module.Common
         {
             string exportFolder = System.Web.HttpContext.Current.Server.MapPath(@"//ExportTemplate//Report//");
             string SaveTempFileName = key + "_tem_word_point.docx";
+            object missing = Missing.Value;
+            Word.Application wordApp = null;
             try
             {
                 if (dt.Rows.Count > 0)
@@ -120,8 +127,7 @@ namespace Module.Common
                     {
                         Directory.CreateDirectory(exportFolder);
                     }
-                    object missing = Missing.Value;
-                    Word.Application wordApp = new Word.Application();
+                    wordApp = new Word.Application();
                     wordApp.Visible = false;
                     wordApp.ShowAnimation = false;
                     Word.Document document = wordApp.Documents.Add(ref missing, ref missing, ref missing, ref missing);
@@ -159,6 +165,10 @@ namespace Module.Common
             }
             catch
             {
+                if (wordApp != null)
+                {
+                    wordApp.Quit(ref missing, ref missing, ref missing);
+                }
                 return false;
             }
         }
@@ -311,7 +321,7 @@ namespace Module.Common
             xlApp = null;
             xlWorkSheetToExport = null;
             string outname = "truy_van_cho_" + DateTime.Now.ToString("yyyyMMddhhmmss") + ".xlsx";
-            System.Web.HttpContext.Current.Response.ContentType = "Application/pdf";
+            System.Web.HttpContext.Current.Response.ContentType = "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet";
             System.Web.HttpContext.Current.Response.AppendHeader("Content-Disposition", "attachment; filename=" + outname);
             System.Web.HttpContext.Current.Response.TransmitFile(exportFolder + SaveTempFileName);
             System.Web.HttpContext.Current.Response.End();
@@ -542,9 +552,9 @@ namespace Module.Common
             }
             if (dis_col.lanh_dao_quan_ly_cho)
             {
-                createCell(xlWorkSheetToExport, loai3["Cho_DonViKhaiThac_TenDonVi"].ToString(), "cc", "", index, 0);
-                createCell(xlWorkSheetToExport, loai3["Cho_DonViKhaiThac_TenLanhDao"].ToString(), "cd", "", index, 0);
-                createCell(xlWorkSheetToExport, loai3["Cho_DonViKhaiThac_DiaChi"].ToString(), "ce", "", index, 0);
+                createCell(xlWorkSheetToExport, loai3["Cho_DonViKhaiThac_TenDonVi"].ToString(), "ce", "", index, 0);
+                createCell(xlWorkSheetToExport, loai3["Cho_DonViKhaiThac_TenLanhDao"].ToString(), "cc", "", index, 0);
+                createCell(xlWorkSheetToExport, loai3["Cho_DonViKhaiThac_DiaChi"].ToString(), "cd", "", index, 0);
             }
             if (dis_col.tong_so_can_bo)
             {
@@ -1072,7 +1082,7 @@ namespace Module.Common
             {
                 createCell(xlWorkSheetToExport, "Tên lãnh đạo", "cc", "cc", row_index + 1, 1, true);
                 createCell(xlWorkSheetToExport, "Địa chỉ", "cd", "cd", row_index + 1, 1, true);
-                createCell(xlWorkSheetToExport, "Trưởng BQL", "ce", "ce", row_index + 1, 1, true);
+                createCell(xlWorkSheetToExport, "Tên đơn vị", "ce", "ce", row_index + 1, 1, true);
             }
             if (dis_col.tong_so_can_bo)
             {
