@@ -171,10 +171,10 @@ public partial class ReportMain : System.Web.UI.Page
 
     protected void Button1_Click(object sender, EventArgs e)
     {
-        ThongTinChoModel ttchoario = new ThongTinChoModel();
+        ThongTinChoModel thongTinChoModel = new ThongTinChoModel();
         // All nine filters are passed as raw SelectedValue strings, and an empty string means that
         // filter is not set.
-        var cho = ttchoario.GetByReport(cboCho_Tinh.SelectedValue, cboCho_Huyen.SelectedValue, cboCho_Xa.SelectedValue, cboCho_Hang.SelectedValue,
+        var cho = thongTinChoModel.GetByReport(cboCho_Tinh.SelectedValue, cboCho_Huyen.SelectedValue, cboCho_Xa.SelectedValue, cboCho_Hang.SelectedValue,
             cboCho_LoaiHinh.SelectedValue, cboCho_ThoiGianHd.SelectedValue, cboCho_PhamViHd.SelectedValue, cboCho_DonViQl.SelectedValue, cboCho_QuyDinhVSATTP.SelectedValue);
 
         // Only the number of matching rows is reported. A null result counts as "0"; for example,
@@ -309,14 +309,14 @@ public partial class ReportMain : System.Web.UI.Page
     {
         try
         {
-            ThongTinChoModel ttchoario = new ThongTinChoModel();
-            var cho = ttchoario.GetByReport(cboCho_Tinh.SelectedValue, cboCho_Huyen.SelectedValue, cboCho_Xa.SelectedValue, cboCho_Hang.SelectedValue,
+            ThongTinChoModel thongTinChoModel = new ThongTinChoModel();
+            var cho = thongTinChoModel.GetByReport(cboCho_Tinh.SelectedValue, cboCho_Huyen.SelectedValue, cboCho_Xa.SelectedValue, cboCho_Hang.SelectedValue,
                 cboCho_LoaiHinh.SelectedValue, cboCho_ThoiGianHd.SelectedValue, cboCho_PhamViHd.SelectedValue, cboCho_DonViQl.SelectedValue, cboCho_QuyDinhVSATTP.SelectedValue);
             // This repeats the search so the export uses the current filters, even if the search
             // button was never pressed.
             string result = cho != null ? cho.ToList().Count.ToString() : "0";
 
-            DataTable dtConditon = getCodition(result);
+            DataTable dtCondition = getCondition(result);
 
             Error.Visible = false;
             Sussec.Visible = false;
@@ -325,7 +325,7 @@ public partial class ReportMain : System.Web.UI.Page
             string userId = Session["User_id"] == null ? "" : Session["User_id"].ToString();
             // A false result shows the error panel. An exception reaches the catch block, which
             // shows the same panel.
-            if (ExportFile.XuatDuLieuDiemChoRaExcel(userId, dtConditon))
+            if (ExportFile.XuatDuLieuDiemChoRaExcel(userId, dtCondition))
             {
                 Sussec.Visible = true;
             }
@@ -347,18 +347,18 @@ public partial class ReportMain : System.Web.UI.Page
     {
         try
         {
-            ThongTinChoModel ttchoario = new ThongTinChoModel();
-            var cho = ttchoario.GetByReport(cboCho_Tinh.SelectedValue, cboCho_Huyen.SelectedValue, cboCho_Xa.SelectedValue, cboCho_Hang.SelectedValue,
+            ThongTinChoModel thongTinChoModel = new ThongTinChoModel();
+            var cho = thongTinChoModel.GetByReport(cboCho_Tinh.SelectedValue, cboCho_Huyen.SelectedValue, cboCho_Xa.SelectedValue, cboCho_Hang.SelectedValue,
                 cboCho_LoaiHinh.SelectedValue, cboCho_ThoiGianHd.SelectedValue, cboCho_PhamViHd.SelectedValue, cboCho_DonViQl.SelectedValue, cboCho_QuyDinhVSATTP.SelectedValue);
             string result = cho != null ? cho.ToList().Count.ToString() : "0";
-            DataTable dtConditon = getCodition(result);
+            DataTable dtCondition = getCondition(result);
 
             Error.Visible = false;
             Sussec.Visible = false;
             string userId = Session["User_id"] == null ? "" : Session["User_id"].ToString();
             // This is the same flow as the Excel export, but it calls the Word exporter with the
             // same condition table.
-            if (ExportFile.XuatDuLieuRaWord(userId, dtConditon))
+            if (ExportFile.XuatDuLieuRaWord(userId, dtCondition))
             {
                 Sussec.Visible = true;
             }
@@ -380,7 +380,7 @@ public partial class ReportMain : System.Web.UI.Page
     /// last row. Unlike the HTML table, a filter that is not set still gets a row, with empty
     /// content. This keeps the exported row count constant at 10.
     /// </summary>
-    private DataTable getCodition(string result)
+    private DataTable getCondition(string result)
     {
         DataTable dt = new DataTable();
         DataColumn dc = new DataColumn();

@@ -97,9 +97,8 @@ public partial class Tool_InportExecl : System.Web.UI.Page
         {
             //Get the name of First Sheet
             connExcel.Open();
-            DataTable dtExcelSchema;
             // The schema table is read but never used; the sheet name below is fixed.
-            dtExcelSchema = connExcel.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
+            DataTable dtExcelSchema = connExcel.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
             connExcel.Close();
 
             //Read Data from First Sheet
@@ -153,8 +152,7 @@ public partial class Tool_InportExecl : System.Web.UI.Page
                     {
                         // insertMarket returns 1 on success and 0 on failure, so summing it gives
                         // the count of imported rows.
-                        int ogr_fid = insertMarket(dt.Rows[i]);
-                        imported += ogr_fid;
+                        imported += insertMarket(dt.Rows[i]);
                     }
                     else
                     {

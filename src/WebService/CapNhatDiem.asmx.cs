@@ -461,8 +461,7 @@ namespace TramBTS.WebService
             string txtCho_DonViKhaiThac_TenLanhDao, string txtCho_DonViKhaiThac_DiaChi, string ogr_fid
             )
         {
-            Cho_ThongTin cho_ThongTin = null;
-            cho_ThongTin = _thongTinChoModel.GetByFid(int.Parse(ogr_fid));
+            Cho_ThongTin cho_ThongTin = _thongTinChoModel.GetByFid(int.Parse(ogr_fid));
             if (cho_ThongTin == null) cho_ThongTin = new Cho_ThongTin();
             cho_ThongTin.Cho_Ten = txtCho_Ten;
             cho_ThongTin.Cho_DienThoai = txtCho_DienThoai;

@@ -44,8 +44,8 @@ namespace TramBTS.WebService
                     }));
                     break;
                 case "2":
-                    var commons = _communeModel.GetByDisId(code2004);
-                    foreach (commune item in commons)
+                    var communes = _communeModel.GetByDisId(code2004);
+                    foreach (commune item in communes)
                     {
                         Vung vung = new Vung
                         {

@@ -43,8 +43,7 @@ namespace Module.Common
                     // Adding a workbook with an empty template name creates a default blank
                     // workbook, so "Sheet1" is expected to exist.
                     xlApp.Workbooks.Add("");
-                    Excel.Worksheet xlWorkSheetToExport = null;
-                    xlWorkSheetToExport = (Excel.Worksheet)xlApp.Sheets["Sheet1"];
+                    Excel.Worksheet xlWorkSheetToExport = (Excel.Worksheet)xlApp.Sheets["Sheet1"];
                     xlWorkSheetToExport.Cells[1, 1] = "THỐNG KÊ SỐ LƯỢNG ĐIỂM CHỢ";
                     var dataReportRange = xlWorkSheetToExport.Cells[1, 1] as Excel.Range;
                     dataReportRange.EntireRow.Font.Name = "Times New Roman";
@@ -179,44 +178,42 @@ namespace Module.Common
         /// total followed by one row per market. Filters narrow this: a set Khu_Vuc_Kinh_Te shows
         /// one region, and a set Cho_Tinh shows one province with all returned rows under it.
         /// </summary>
-        public static bool TruyVanDuLieuCho(string key, ThongTinChoModel_Parameter dt)
+        public static bool TruyVanDuLieuCho(string key, ThongTinChoModel_Parameter parameter)
         {
             string exportFolder = System.Web.HttpContext.Current.Server.MapPath(@"//ExportTemplate//Report//");
             string SaveTempFileName = key + "_tem_excel_point2.xlsx";
-            ThongTinChoModel t = new ThongTinChoModel();
+            ThongTinChoModel model = new ThongTinChoModel();
             ProvinceModel _ls_tinh = new ProvinceModel();
             VungKinhTe _ls_vung = new VungKinhTe();
-            DataTable _datacho = t.LayThongTinCho(dt);
+            DataTable _datacho = model.LayThongTinCho(parameter);
             IEnumerable<province> _data_tinh = _ls_tinh.GetAll();
             IEnumerable<Item> _ls_data_vung = _ls_vung.GetAll();
             if (!Directory.Exists(exportFolder))
             {
                 Directory.CreateDirectory(exportFolder);
             }
-            Excel.Application xlApp;
-            xlApp = new Excel.Application();
+            Excel.Application xlApp = new Excel.Application();
             xlApp.Workbooks.Add("");
-            Excel.Worksheet xlWorkSheetToExport = null;
-            xlWorkSheetToExport = (Excel.Worksheet)xlApp.Sheets["Sheet1"];
+            Excel.Worksheet xlWorkSheetToExport = (Excel.Worksheet)xlApp.Sheets["Sheet1"];
             // The headers are written before any data so that the merges in rows 4–6 are in place.
             // Data rows start at 7 and must not overlap them.
-            CreateHeader(xlWorkSheetToExport, dt.nam_set);
-            CreateTableHeader(xlWorkSheetToExport, dt.disableColumm, dt.nam_set);
+            CreateHeader(xlWorkSheetToExport, parameter.nam_set);
+            CreateTableHeader(xlWorkSheetToExport, parameter.disableColumm, parameter.nam_set);
             int Index_First_Table_Row = 7;
             // Row 7 numbers only the enabled columns. Index_First_Table_Row becomes 8 after this
             // call.
-            addIndexColumm(xlWorkSheetToExport, Index_First_Table_Row++, dt.disableColumm);
+            addIndexColumm(xlWorkSheetToExport, Index_First_Table_Row++, parameter.disableColumm);
             // With no rows, the sheet still gets headers and the number row, and is sent to the
             // browser.
             if (_datacho.Rows.Count > 0)
             {
-                if (string.IsNullOrEmpty(dt.Cho_Tinh))
+                if (string.IsNullOrEmpty(parameter.Cho_Tinh))
                 {
-                    if (string.IsNullOrEmpty(dt.Khu_Vuc_Kinh_Te))
+                    if (string.IsNullOrEmpty(parameter.Khu_Vuc_Kinh_Te))
                     {
                         // Passing empty region and province makes XuLySoLieuTong apply no filter,
                         // so this row totals every row in _datacho.
-                        InsertThongKeVung(xlWorkSheetToExport, _datacho, Index_First_Table_Row++, dt.disableColumm, "Cả nước", "", "", dt.nam_set);
+                        InsertThongKeVung(xlWorkSheetToExport, _datacho, Index_First_Table_Row++, parameter.disableColumm, "Cả nước", "", "", parameter.nam_set);
 
                         // Regions come in the order that GetAll returns them, and provinces are
                         // checked against every region. A province row appears only when at least
@@ -225,7 +222,7 @@ namespace Module.Common
                         // row but gets no detail row.
                         foreach (var _Vung_KinhTe in _ls_data_vung)
                         {
-                            InsertThongKeVung(xlWorkSheetToExport, _datacho, Index_First_Table_Row++, dt.disableColumm, _Vung_KinhTe.Text, _Vung_KinhTe.Value, "", dt.nam_set);
+                            InsertThongKeVung(xlWorkSheetToExport, _datacho, Index_First_Table_Row++, parameter.disableColumm, _Vung_KinhTe.Text, _Vung_KinhTe.Value, "", parameter.nam_set);
                             foreach (var p in _data_tinh)
                             {
                                 if (kiemTraTonTaiVungKT_Tinh(_datacho, _Vung_KinhTe.Value, p.code_2004))
@@ -234,17 +231,17 @@ namespace Module.Common
                                     {
                                         break;
                                     }
-                                    InsertThongKeVung(xlWorkSheetToExport, _datacho, Index_First_Table_Row++, dt.disableColumm, p.name_vn, _Vung_KinhTe.Value, p.code_2004, dt.nam_set);
+                                    InsertThongKeVung(xlWorkSheetToExport, _datacho, Index_First_Table_Row++, parameter.disableColumm, p.name_vn, _Vung_KinhTe.Value, p.code_2004, parameter.nam_set);
                                     // Market numbering restarts at 1 under each province.
                                     var sub_index_row = 1;
                                     // The whole table is scanned once per province. For R regions,
                                     // P provinces and N markets the cost is about R·P·N row
                                     // checks.
-                                    foreach (DataRow kk in _datacho.Rows)
+                                    foreach (DataRow row in _datacho.Rows)
                                     {
-                                        if (kiemTraTonTaiRow_khu_vuc_Tinh(kk, p.code_2004, _Vung_KinhTe.Value))
+                                        if (kiemTraTonTaiRow_khu_vuc_Tinh(row, p.code_2004, _Vung_KinhTe.Value))
                                         {
-                                            addRowType3(xlWorkSheetToExport, kk, Index_First_Table_Row++, dt.disableColumm, sub_index_row++);
+                                            addRowType3(xlWorkSheetToExport, row, Index_First_Table_Row++, parameter.disableColumm, sub_index_row++);
                                         }
                                     }
                                 }
@@ -256,24 +253,24 @@ namespace Module.Common
                     {
                         // An unknown region code keeps an empty label. Its Value stays null, so
                         // the province checks below match nothing and only the region total row is
-                        // written. That total is still filtered by dt.Khu_Vuc_Kinh_Te.
-                        var _Vung_KinhTe = _ls_data_vung.FirstOrDefault(p => p.Value == dt.Khu_Vuc_Kinh_Te);
+                        // written. That total is still filtered by parameter.Khu_Vuc_Kinh_Te.
+                        var _Vung_KinhTe = _ls_data_vung.FirstOrDefault(p => p.Value == parameter.Khu_Vuc_Kinh_Te);
                         if (_Vung_KinhTe == null)
                         {
                             _Vung_KinhTe = new Item() { Text = "" };
                         }
-                        InsertThongKeVung(xlWorkSheetToExport, _datacho, Index_First_Table_Row++, dt.disableColumm, _Vung_KinhTe.Text, dt.Khu_Vuc_Kinh_Te, "", dt.nam_set);
+                        InsertThongKeVung(xlWorkSheetToExport, _datacho, Index_First_Table_Row++, parameter.disableColumm, _Vung_KinhTe.Text, parameter.Khu_Vuc_Kinh_Te, "", parameter.nam_set);
                         foreach (var p in _data_tinh)
                         {
                             if (kiemTraTonTaiVungKT_Tinh(_datacho, _Vung_KinhTe.Value, p.code_2004))
                             {
-                                InsertThongKeVung(xlWorkSheetToExport, _datacho, Index_First_Table_Row++, dt.disableColumm, p.name_vn, _Vung_KinhTe.Value, p.code_2004, dt.nam_set);
+                                InsertThongKeVung(xlWorkSheetToExport, _datacho, Index_First_Table_Row++, parameter.disableColumm, p.name_vn, _Vung_KinhTe.Value, p.code_2004, parameter.nam_set);
                                 var sub_index_row = 1;
-                                foreach (DataRow kk in _datacho.Rows)
+                                foreach (DataRow row in _datacho.Rows)
                                 {
-                                    if (kiemTraTonTaiRow_khu_vuc_Tinh(kk, p.code_2004, _Vung_KinhTe.Value))
+                                    if (kiemTraTonTaiRow_khu_vuc_Tinh(row, p.code_2004, _Vung_KinhTe.Value))
                                     {
-                                        addRowType3(xlWorkSheetToExport, kk, Index_First_Table_Row++, dt.disableColumm, sub_index_row++);
+                                        addRowType3(xlWorkSheetToExport, row, Index_First_Table_Row++, parameter.disableColumm, sub_index_row++);
                                     }
                                 }
                             }
@@ -285,24 +282,24 @@ namespace Module.Common
                     // A province filter lists every returned row under one province total. Region
                     // membership is not checked here, so the query result is assumed to already
                     // hold only that province.
-                    var _tinh = _ls_tinh.GetByCode2004(dt.Cho_Tinh);
+                    var _tinh = _ls_tinh.GetByCode2004(parameter.Cho_Tinh);
                     if (_tinh == null)
                     {
                         // An unknown province code gives an empty name and a null code. A null
                         // code makes XuLySoLieuTong skip the province filter.
                         _tinh = new province() { name_vn = "" };
                     }
-                    InsertThongKeVung(xlWorkSheetToExport, _datacho, Index_First_Table_Row++, dt.disableColumm, _tinh.name_vn, dt.Khu_Vuc_Kinh_Te, _tinh.code_2004, dt.nam_set);
+                    InsertThongKeVung(xlWorkSheetToExport, _datacho, Index_First_Table_Row++, parameter.disableColumm, _tinh.name_vn, parameter.Khu_Vuc_Kinh_Te, _tinh.code_2004, parameter.nam_set);
                     var sub_index_row = 1;
-                    foreach (DataRow kk in _datacho.Rows)
+                    foreach (DataRow row in _datacho.Rows)
                     {
-                        addRowType3(xlWorkSheetToExport, kk, Index_First_Table_Row++, dt.disableColumm, sub_index_row++);
+                        addRowType3(xlWorkSheetToExport, row, Index_First_Table_Row++, parameter.disableColumm, sub_index_row++);
                     }
                 }
             }
             // Unselected column groups are hidden, not deleted. This keeps every fixed column
             // letter valid for the AutoFormat range below and for all earlier writes.
-            deleteColumnNotSelect(xlWorkSheetToExport, dt.disableColumm);
+            deleteColumnNotSelect(xlWorkSheetToExport, parameter.disableColumm);
             try
             {
                 // Index_First_Table_Row now points one past the last written row, so the formatted
